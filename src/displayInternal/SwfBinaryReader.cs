@@ -1,0 +1,11 @@
+using System.IO;
+
+namespace pumpkin.displayInternal
+{
+	public class SwfBinaryReader : BinaryReader
+	{
+		public SwfBinaryReader(Stream input) : base(input)
+		{
+		}
+	}
+}
