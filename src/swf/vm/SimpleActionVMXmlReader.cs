@@ -25,17 +25,17 @@ namespace pumpkin.swf.vm
 			
 			// Ops must be children of the first node; a leading XML declaration yields no ops.
 			XmlNode root = xmlDoc.FirstChild;
-			foreach(XmlNode a1 in root)
+			foreach(XmlNode node in root)
 			{
 				
-				if (registry.ContainsKey(a1.Name))
+				if (registry.ContainsKey(node.Name))
 				{
-					SimpleActionOP newOp = (SimpleActionOP)Activator.CreateInstance(registry[a1.Name]);
-					mapPropsToOP(newOp, a1);
+					SimpleActionOP newOp = (SimpleActionOP)Activator.CreateInstance(registry[node.Name]);
+					mapPropsToOP(newOp, node);
 					ops.Add(newOp);
 				} else {
 					// Unknown names are logged and skipped, and later ops still load.
-					Debug.LogError("Failed to find a VM OP named '"+a1.Name+"'");
+					Debug.LogError("Failed to find a VM OP named '"+node.Name+"'");
 				}
 			}	
 			
@@ -75,11 +75,11 @@ namespace pumpkin.swf.vm
 		public static System.Object decodeMessage(XmlDocument xmlDoc) {
 			  
 			XmlNode root = xmlDoc.FirstChild;
-			foreach(XmlNode a1 in root)
+			foreach(XmlNode node in root)
 			{
-				if (a1.Name == "params")
+				if (node.Name == "params")
 				{
-					return decodeParam(a1);
+					return decodeParam(node);
 				}
 			}
 			
@@ -89,9 +89,9 @@ namespace pumpkin.swf.vm
 		public static Hashtable decodeParamsHashtable(XmlNode parent) {
 			Hashtable table = new Hashtable();
 			
-			foreach(XmlNode a1 in parent)
+			foreach(XmlNode node in parent)
 			{
-				table[a1.Name] = decodeParam(a1);
+				table[node.Name] = decodeParam(node);
 			}
 			
 			return table;
@@ -128,9 +128,9 @@ namespace pumpkin.swf.vm
 		
 		public static ArrayList decodeParamsArray(XmlNode parent) {
 			ArrayList p = new ArrayList();
-			foreach(XmlNode a1 in parent)
+			foreach(XmlNode node in parent)
 			{		
-				p.Add(decodeParam(a1));
+				p.Add(decodeParam(node));
 			}
 			
 			return p;
