@@ -51,10 +51,8 @@ namespace pumpkin.swf.vm
 				FieldInfo fi = op.GetType().GetField(child.Name);
 				// Children are matched to public fields by exact element name; unmatched children
 				// are ignored.
-				if (fi == null)
+				if (fi != null)
 				{
-				} else {
-					
 					object decoded = decodeParam(child); 
 					if (decoded != null)
 					{
@@ -114,7 +112,7 @@ namespace pumpkin.swf.vm
 			} else if (type == "bool")
 			{
 				// Only the exact text "1" is true.
-				return (parent.InnerText == "1") ? true : false;
+				return parent.InnerText == "1";
 			} else if (type == "array")
 			{
 				return decodeParamsArray(parent);
