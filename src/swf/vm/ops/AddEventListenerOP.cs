@@ -23,7 +23,6 @@ namespace pumpkin.swf.vm.ops
 		{
 			// These are read now, so the listener uses the ops and globals present at
 			// registration.
-			SimpleActionVM vmRef = vm;
 			MovieClip targetRef = vm.movieClip;
 			
 			if (!String.IsNullOrEmpty(this.target)) {
@@ -39,7 +38,7 @@ namespace pumpkin.swf.vm.ops
 			}
 
 			targetRef.addEventListener(eventName, delegate(CEvent e) {
-				vmRef.runFrame(targetRef, opsRef, gotoLabel, globalsRef);
+				vm.runFrame(targetRef, opsRef, gotoLabel, globalsRef);
 			});
 		}
 	}
